@@ -1,0 +1,7 @@
+// Stand-in for the certificate library, which can't be had.
+namespace EpointCaDotNet
+{
+    public class CABase
+    {
+    }
+}
