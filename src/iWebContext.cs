@@ -39,12 +39,9 @@ namespace iWebNet
 
            
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
+            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
             get
             {
-                // Not thread-safe: two threads reaching this check together can each build an
-                // instance, so one caller may keep a context whose settings and components differ
-                // from everyone else's.
                 if (_instance == null)
                 {
                     _instance = new iWebContext();
